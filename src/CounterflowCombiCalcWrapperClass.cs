@@ -172,9 +172,7 @@ public class CounterflowCombiCalcWrapperClass : ICounterflowCombiCalcWrapper
         output[47] = "0";
 
         output[48] = "0";
-        // Expiry is formatted with "hh", a 12-hour clock with no AM/PM marker, so 14:30 and 02:30
-        // both print as "02:30".
-        output[49] = end.ToString("yyyy-MM-dd hh:mm");
+        output[49] = end.ToString("yyyy-MM-dd HH:mm");
 
         return output;
         #endregion Calculation
