@@ -57,21 +57,17 @@ public class CounterflowCombiCalcWrapperClass : ICounterflowCombiCalcWrapper
         #endregion Setting up License
 
         #region Building Input Data
-        Season igSeason = Season.Winter;
-        // The first assignment is always overwritten; true means Summer, false means Winter.
-        igSeason = (IvedDuom_Season == true) ? (Season.Summer) : (Season.Winter);
+        // true means Summer, false means Winter.
+        Season igSeason = IvedDuom_Season ? Season.Summer : Season.Winter;
 
-        AirflowType igAirflowType = AirflowType.None;
         // true selects Standard airflow, false Actual; AirflowType.None is never passed on.
-        igAirflowType = (IvedDuom_UseStandardAirflow == true) ? (AirflowType.Standard) : (AirflowType.Actual);
+        AirflowType igAirflowType = IvedDuom_UseStandardAirflow ? AirflowType.Standard : AirflowType.Actual;
 
-        BypassPosition igBypassPosition = BypassPosition.Left;
         // Only 0 means Left; any other value, including negatives, means Right.
-        igBypassPosition = (IvedDuom_BypassPosition == 0) ? (BypassPosition.Left) : (BypassPosition.Right);
+        BypassPosition igBypassPosition = IvedDuom_BypassPosition == 0 ? BypassPosition.Left : BypassPosition.Right;
 
-        PlatesDistance igPlatesDistance = PlatesDistance.Large;
         // Only 0 means Large; any other value means Small.
-        igPlatesDistance = (IvedDuom_PlatesDistance == 0) ? (PlatesDistance.Large) : (PlatesDistance.Small);
+        PlatesDistance igPlatesDistance = IvedDuom_PlatesDistance == 0 ? PlatesDistance.Large : PlatesDistance.Small;
 
         ERICounterflowInputBypassConfiguration _bypassConfiguration;
         // A width of 0 turns the bypass off, and the position argument is then ignored and forced
