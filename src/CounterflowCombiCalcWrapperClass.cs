@@ -53,7 +53,7 @@ public class CounterflowCombiCalcWrapperClass : ICounterflowCombiCalcWrapper
 
         // The handler only stores the last message code in klaidosPranesimas, which no method
         // returns to the COM caller.
-        calculator.OnMessageSent += P_OnMessageSent;
+        calculator.OnMessageSent += Calculator_OnMessageSent;
         #endregion Setting up License
 
         #region Building Input Data
@@ -98,10 +98,10 @@ public class CounterflowCombiCalcWrapperClass : ICounterflowCombiCalcWrapper
 
         #region Calculation
 
-        // Calculate reports its status through message2, which is only surfaced as text in slot
+        // Calculate reports its status through calculationMessage, only surfaced as text in slot
         // 42; result is dereferenced below without a null check, and every .Value read assumes the
         // field is populated.
-        ERICounterflowMResultData result = calculator.Calculate(input, out ERICounterflowOperationMessage message2);
+        ERICounterflowMResultData result = calculator.Calculate(input, out ERICounterflowOperationMessage calculationMessage);
 
         // Fixed 50-slot layout read by position on the COM side; slots 1, 2, 24 and 44-48 are
         // always "0" and slot 31 is always "SI", so existing indices must not shift when adding
@@ -156,7 +156,7 @@ public class CounterflowCombiCalcWrapperClass : ICounterflowCombiCalcWrapper
         output[39] = result.OS_RelativeHumidityAfterHeatExchange.Value.ToString();
         output[40] = result.OS_TemperatureAfterHeatExchange.Value.ToString();
         output[41] = result.OS_WaterContentAfterHeatExchange.Value.ToString();
-        output[42] = message2.ToString();
+        output[42] = calculationMessage.ToString();
 
         // Season is read back from the result viewed as ERICounterflowMInputData, so slot 43
         // echoes the season the calculation used, as "Summer" or "Winter".
@@ -245,7 +245,7 @@ public class CounterflowCombiCalcWrapperClass : ICounterflowCombiCalcWrapper
 
     }   //end of IvedimoDuomenysSlop
 
-    private void P_OnMessageSent(object sender, MessageSentEventArgs e)
+    private void Calculator_OnMessageSent(object sender, MessageSentEventArgs e)
     {
         klaidosPranesimas = e.Result.Code.ToString();
     }
