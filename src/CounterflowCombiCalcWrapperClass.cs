@@ -187,15 +187,15 @@ public class CounterflowCombiCalcWrapperClass : ICounterflowCombiCalcWrapper
         SilencerSelectorSTS sMain = new SilencerSelectorSTS(q, inB, 50);
 
         bool U = false;
-        CasingMaterial cMaterial = CasingMaterial.Uninsulated;
-        SuppElementMaterial _seMaterial = SuppElementMaterial.GA01;
-        CoatingMaterial _cMaterial = CoatingMaterial.Inox;
-        bool _pdCorrection = true;
+        CasingMaterial casingMaterial = CasingMaterial.Uninsulated;
+        SuppElementMaterial suppElementMaterial = SuppElementMaterial.GA01;
+        CoatingMaterial coatingMaterial = CoatingMaterial.Inox;
+        bool pdCorrection = true;
 
-   // Each dimension is passed twice, so the minimum and maximum of every range are equal and a
-   // single fixed size is requested. Casing, support element and coating materials are fixed and
-   // are not taken from the caller.
-   ParametersSTS param = new ParametersSTS(width, width, height, height, length, length, a, a, n, n, U, cMaterial, _seMaterial, _cMaterial, _pdCorrection);
+        // Each dimension is passed twice, so the minimum and maximum of every range are equal and a
+        // single fixed size is requested. Casing, support element and coating materials are fixed and
+        // are not taken from the caller.
+        ParametersSTS param = new ParametersSTS(width, width, height, height, length, length, a, a, n, n, U, casingMaterial, suppElementMaterial, coatingMaterial, pdCorrection);
 
         // The returned silencer is used without a null check.
         CalcSilence.Silencer ss1 = sMain.GetFixedSilencer(param );
